@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.IO.Ports;
 using Microsoft.Win32;
-using VelnoTix.Component;
-using Vellevia.Types;
-using VelnoTix.Utils;
 using ZXing;
 using System.Diagnostics.Contracts;
 

@@ -2,6 +2,7 @@ using Vellevia.LibCore;
 using Vellevia.LibCore.CloudModels;
 using Vellevia.LibCore.FormsCore;
 using Vellevia.LibCore.Utils;
+using LibCore = Vellevia.LibCore;
 using Vellevia.Forms;
 
 using VelnoTix.Properties;
@@ -326,14 +327,14 @@ namespace VelnoTix.DialogForms
             {
                 this.IsListMode = false;
                 this.PageSize = 6;
-                this.ptbBulk.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (32).png");
+                this.ptbBulk.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (32).png"));
                 this.GetFileList();
             }
             else
             {
                 this.IsListMode = true;
                 this.PageSize = 8;
-                this.ptbBulk.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (31).png");
+                this.ptbBulk.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (31).png"));
                 this.GetFileList();
             }
         }
@@ -502,7 +503,7 @@ namespace VelnoTix.DialogForms
                 PictureBox pb = new PictureBox();
                 pb.SizeMode = PictureBoxSizeMode.StretchImage;
                 if (!System.IO.File.Exists(Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + message)) return;
-                pb.Image = Image.FromFile(Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + message);
+                pb.Image = Image.FromFile(Path.Combine(Application.StartupPath, ShareMemery.Tel, "ImagesFiles", message));
                 pb.Width = 276;
                 pb.Height = 256;
                 pb.BackColor = Color.White;
@@ -518,7 +519,7 @@ namespace VelnoTix.DialogForms
             if (!string.IsNullOrWhiteSpace(message))
             {
                 string str = ShareMemery.Files.Where(m => m.Name.Equals(message)).FirstOrDefault().ID;
-                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet("http://203.0.113.10:8888/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + str));
+                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + str));
                 if (result != null && result.ResultCode == 0)
                 {
                     var resultValue = Newtonsoft.Json.JsonConvert.DeserializeObject<PersonalTemplate>(result.ResultValue.ToString());
@@ -550,7 +551,7 @@ namespace VelnoTix.DialogForms
         {
             if (isAllChecked)
             {
-                ptbCheckAll.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (25).png");
+                ptbCheckAll.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (25).png"));
                 foreach (Control item in this.panelFile.Controls)
                 {
                     if (IsListMode)
@@ -571,7 +572,7 @@ namespace VelnoTix.DialogForms
             }
             else
             {
-                ptbCheckAll.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (24).png");
+                ptbCheckAll.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (24).png"));
                 foreach (Control item in this.panelFile.Controls)
                 {
                     if (IsListMode)
@@ -662,14 +663,14 @@ namespace VelnoTix.DialogForms
             {
                 case 2:
                     File.Delete(Application.StartupPath + "\\" + ShareMemery.Tel + "\\ExcelFiles\\" + file_Name);
-                    i = HttpDelete("http://203.0.113.10:8888/api/upload/DeleteCloudExcel?filename=" + file_Name + "&tel=" + tel);
+                    i = HttpDelete(WebApiUtils.CloudServer + "/api/upload/DeleteCloudExcel?filename=" + file_Name + "&tel=" + tel);
                     break;
                 case 3:
                     File.Delete(Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + file_Name);
-                    i = HttpDelete("http://203.0.113.10:8888/api/upload/DeleteUserImage?filename=" + file_Name + "&tel=" + tel);
+                    i = HttpDelete(WebApiUtils.CloudServer + "/api/upload/DeleteUserImage?filename=" + file_Name + "&tel=" + tel);
                     break;
                 default:
-                    i = HttpDelete("http://203.0.113.10:8888/api/upload/DeletePersonalTemplate?personalTemplateId=" + file_Name);
+                    i = HttpDelete(WebApiUtils.CloudServer + "/api/upload/DeletePersonalTemplate?personalTemplateId=" + file_Name);
                     break;
             }
             return i;
@@ -704,13 +705,13 @@ namespace VelnoTix.DialogForms
             if (IsDescSort)
             {
                 IsDescSort = false;
-                this.ptbSort.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (29).png");
+                this.ptbSort.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (29).png"));
                 Pagition(searchFileName, FileList);
             }
             else
             {
                 IsDescSort = true;
-                this.ptbSort.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (28).png");//DescSort
+                this.ptbSort.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (28).png"));//DescSort
                 Pagition(searchFileName, FileList);
             }
         }
@@ -781,7 +782,7 @@ namespace VelnoTix.DialogForms
                 }
                 if (expFiles.Count > 0)
                 {
-                    string resultInfo = WebApiUtils.PostFile("http://203.0.113.10:8888/api/upload/UploadExcelByTel?tel=" + ShareMemery.Tel, expFiles);
+                    string resultInfo = WebApiUtils.PostFile(WebApiUtils.CloudServer + "/api/upload/UploadExcelByTel?tel=" + ShareMemery.Tel, expFiles);
                     Result result1 = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(resultInfo);
                     if (result1.ResultCode.Equals(0))
                     {
@@ -797,7 +798,7 @@ namespace VelnoTix.DialogForms
                 }
                 if (file.Count > 0)
                 {
-                    string resultInfo = WebApiUtils.PostFile("http://203.0.113.10:8888/api/upload/UploadUserImage?tel=" + ShareMemery.Tel, file);
+                    string resultInfo = WebApiUtils.PostFile(WebApiUtils.CloudServer + "/api/upload/UploadUserImage?tel=" + ShareMemery.Tel, file);
                     Result result1 = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(resultInfo);
                     if (result1.ResultCode.Equals(0))
                     {
@@ -855,7 +856,7 @@ namespace VelnoTix.DialogForms
                             if (!IsInsideFolder(folder.SelectedPath, savePath))
                                 continue;
                             string msg = ShareMemery.Files.Where(m => m.Name.Equals(delMessages[j].FileName)).FirstOrDefault().ID;
-                            Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet("http://203.0.113.10:8888/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + msg));
+                            Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + msg));
                             if (result != null && result.ResultCode == 0)
                             {
                                 string userPath = "";
@@ -927,7 +928,7 @@ namespace VelnoTix.DialogForms
         private void ptbSearch_Click(object sender, EventArgs e)
         {
             timer1.Start();
-            ptbSearch.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (23).png");
+            ptbSearch.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (23).png"));
             GetFileList(txtSearch.Text);
         }
 
@@ -936,7 +937,7 @@ namespace VelnoTix.DialogForms
             timer = timer - 1;
             if (timer == 0)
             {
-                ptbSearch.Image = Image.FromFile(Application.StartupPath + @"\Resources\硕方云1-accomplish (22).png");
+                ptbSearch.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (22).png"));
                 timer1.Stop();
             }
         }

@@ -66,12 +66,12 @@ namespace VelnoTix.DialogForms
 		{
 			if (panelAccount.Visible == true)
 			{
-				ptbAccountList.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云-up2.png");
+				ptbAccountList.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-up2.png"));
 				panelAccount.Visible = false;
 			}
 			else
 			{
-				ptbAccountList.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云-down2.png");
+				ptbAccountList.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-down2.png"));
 				panelAccount.Visible = true;
 			}
 		}
@@ -80,12 +80,12 @@ namespace VelnoTix.DialogForms
 		{
 			if (panelLoginTime.Visible == true)
 			{
-				ptbLoginRecordList.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云-up2.png");
+				ptbLoginRecordList.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-up2.png"));
 				panelLoginTime.Hide();
 			}
 			else
 			{
-				ptbLoginRecordList.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云-down2.png");
+				ptbLoginRecordList.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-down2.png"));
 				panelLoginTime.Show();
 			}
 		}
@@ -153,7 +153,7 @@ namespace VelnoTix.DialogForms
 						ShareMemery.ID = customer[l].ID;
 						Result result =
 							JsonConvert.DeserializeObject<Result>(
-								WebApiUtils.HttpGet("http://203.0.113.16:8888/api/upload/GetCustomer?tel=" + customer[l].Tel));
+								WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetCustomer?tel=" + customer[l].Tel));
 						if (result == null || result.ResultCode == -1)
 							return;
 						Customer entity =

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Vellevia.LibCore;
 using Vellevia.LibCore.CloudModels;
 using Vellevia.LibCore.Utils;
+using LibCore = Vellevia.LibCore;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -72,7 +73,7 @@ namespace VelnoTix.DialogForms
             }
             else
             {
-                ptbMyDocument.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云phone (7).png");
+                ptbMyDocument.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Resources", "硕方云phone (7).png"));
                 panelLeftMenu.Visible = false;
                 ptbMyDocument.SendToBack();
                 ptbMyDocument.Dock = DockStyle.Top;
@@ -85,7 +86,7 @@ namespace VelnoTix.DialogForms
 
         public void SetMyDocument()
         {
-            ptbMyDocument.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云phone (6).png");
+            ptbMyDocument.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Resources", "硕方云phone (6).png"));
             panelLeftMenu.BringToFront();
             panelLeftMenu.Dock = DockStyle.Fill;
             panelLeftMenu.Visible = true;
@@ -184,7 +185,7 @@ namespace VelnoTix.DialogForms
                             break;
                     }
                 }
-                Result result = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet("http://203.0.113.16:8888/api/upload/GetPersonalTemplates?deviceType=" + typee + "&terminalType=3&customerId=" + ShareMemery.ID + "&className="));
+                Result result = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplates?deviceType=" + typee + "&terminalType=3&customerId=" + ShareMemery.ID + "&className="));
                 if (result != null && result.ResultCode == 0)
                 {
                     List<PersonalTemplate> list1 = JsonConvert.DeserializeObject<List<PersonalTemplate>>(JsonConvert.SerializeObject(result.ResultValue));
@@ -215,7 +216,7 @@ namespace VelnoTix.DialogForms
 
                 ShareMemery.ImageUrls = new List<string>();
 
-                Result r = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet("http://203.0.113.16:8888/api/upload/GetUserImage?tel=" + ShareMemery.Tel));
+                Result r = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetUserImage?tel=" + ShareMemery.Tel));
                 if (r != null && r.ResultCode == 0)
                 {
                     string url = JsonConvert.SerializeObject(r.ResultValue);
@@ -259,7 +260,7 @@ namespace VelnoTix.DialogForms
 
                 ShareMemery.ExcelUrls = new List<string>();
 
-                Result r = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet("http://203.0.113.16:8888/api/upload/GetCloudExcelUrls?tel=" + ShareMemery.Tel));
+                Result r = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetCloudExcelUrls?tel=" + ShareMemery.Tel));
 
                 if (r != null && r.ResultCode != -1)
                 {

@@ -1,14 +1,12 @@
 using Vellevia.LibCore;
 using Vellevia.LibCore.CloudModels;
 using Vellevia.LibCore.Utils;
-using VelnoTix.DataSource;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Vellevia.LibCore.Extenstions;
 using Vellevia.Forms;
 
 namespace VelnoTix.DialogForms
@@ -54,7 +52,7 @@ namespace VelnoTix.DialogForms
                 this.lblGetMessageCode.Visible = false;
                 this.lblTimerCnt.Visible = true;
                 this.lblTimerContent.Visible = true;
-                string url= "http://203.0.113.10:8888/api/upload/GetMessageCode?tel=" + txtExTel.Text;
+                string url= WebApiUtils.CloudServer + "/api/upload/GetMessageCode?tel=" + txtExTel.Text;
                 Result resultData=JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(url));
                 if (resultData!=null&&resultData.ResultCode == 0)
                 {
@@ -96,7 +94,7 @@ namespace VelnoTix.DialogForms
                 }
                 Customer customer = null;
                 //根据电话号码查询用户
-                string customerResult = WebApiUtils.HttpGet("http://203.0.113.10:8888/api/upload/GetCustomer?tel=" + this.txtExTel.Text);
+                string customerResult = WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetCustomer?tel=" + this.txtExTel.Text);
                 Result customerData = JsonConvert.DeserializeObject<Result>(customerResult);
                 if (customerData != null && customerData.ResultCode == 0)
                 {
@@ -110,12 +108,12 @@ namespace VelnoTix.DialogForms
                     {
                         Tel = this.txtExTel.Text
                     };
-                    string saveCustomerResult = WebApiUtils.HttpPost("http://203.0.113.10:8888/api/upload/SaveCustomer", JsonConvert.SerializeObject(customer));
+                    string saveCustomerResult = WebApiUtils.HttpPost(WebApiUtils.CloudServer + "/api/upload/SaveCustomer", JsonConvert.SerializeObject(customer));
                     Result saveCustomerData = JsonConvert.DeserializeObject<Result>(saveCustomerResult);
                     if (saveCustomerData != null && saveCustomerData.ResultCode == 0)
                     {
                         //根据电话号码查询用户
-                        customerResult = WebApiUtils.HttpGet("http://203.0.113.10:8888/api/upload/GetCustomer?tel=" + this.txtExTel.Text);
+                        customerResult = WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetCustomer?tel=" + this.txtExTel.Text);
                         customerData = JsonConvert.DeserializeObject<Result>(customerResult);
                         if (customerData != null && customerData.ResultCode == 0)
                         {

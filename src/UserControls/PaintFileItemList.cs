@@ -1,7 +1,6 @@
 using Vellevia.LibCore;
 using Vellevia.LibCore.CloudModels;
 using Vellevia.LibCore.Utils;
-using VelnoTix.FormLogin;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -88,25 +87,25 @@ namespace VelnoTix.UserControls
                 switch (type_ID)
                 {
                     case 1:
-                        ptbType.Image = Image.FromFile(Application.StartupPath+ "\\Resources\\硕方云1-accomplish (18).png");
+                        ptbType.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (18).png"));
                         panel1.Tag = templateId;
                         break;
                     case 2:
-                        ptbType.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (8).png");
+                        ptbType.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (8).png"));
                         panel1.Tag = fileNameAll;
                         lbl_url.Text = img_url;
                         break;
                     case 3:
-                        ptbType.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (19).png");
+                        ptbType.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (19).png"));
                         panel1.Tag = fileNameAll;
                         lbl_url.Text = img_url;
                         break;
                     case 4:
-                        ptbType.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (18).png");
+                        ptbType.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (18).png"));
                         panel1.Tag = templateId;
                         break;
                     default:
-                        ptbType.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (30).png");
+                        ptbType.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (30).png"));
                         panel1.Tag = fileNameAll;
                         break;
                 }
@@ -158,7 +157,7 @@ namespace VelnoTix.UserControls
             type_id = 1;
             // Restores the normal icon after the 1000 ms interval.
             timer1.Start();
-            ptbOpen.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (15).png");
+            ptbOpen.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (15).png"));
 
             if (MyEvent != null)
             {
@@ -188,13 +187,13 @@ namespace VelnoTix.UserControls
         {
             type_id = 2;
             timer1.Start();
-            ptbDown.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (7).png");
+            ptbDown.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (7).png"));
             // Kind 1 is a cloud template. Its content is fetched by the ID of the
             // ShareMemery.Files entry whose Name matches the full name.
             if (Type_ID.Equals(1))
             {
                 var resultID = ShareMemery.Files.Where(m => m.Name.Equals(lblNameAll.Text)).FirstOrDefault().ID;
-                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet($"http://203.0.113.10:8888/api/upload/GetPersonalTemplate?terminalType=3&templateId={resultID}"));
+                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + $"/api/upload/GetPersonalTemplate?terminalType=3&templateId={resultID}"));
                 // ResultCode 0 is the only reply treated as success. Any other reply does nothing.
                 if (result != null && result.ResultCode == 0)
                 {
@@ -271,16 +270,16 @@ namespace VelnoTix.UserControls
                 switch (type_id)
                 {
                     case 1:
-                        ptbOpen.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (14).png");
+                        ptbOpen.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (14).png"));
                         break;
                     case 2:
-                        ptbDown.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (6).png");
+                        ptbDown.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (6).png"));
                         break;
                     case 3:
-                        ptbShare.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (26).png");
+                        ptbShare.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (26).png"));
                         break;
                     case 4:
-                        ptbMore.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (11).png");
+                        ptbMore.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (11).png"));
                         break;
                 }
 
@@ -293,7 +292,7 @@ namespace VelnoTix.UserControls
             // Share only flashes its icon.
             timer1.Start();
             type_id = 3;
-            ptbShare.Image = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云1-accomplish (27).png");
+            ptbShare.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (27).png"));
         }
 
         private void ptbMore_Click(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using Vellevia.LibCore;
-using Vellevia.LibCore.PaintForm;
 using Vellevia.LibCore.Utils;
 using System;
 using System.ComponentModel;
@@ -77,7 +76,7 @@ namespace VelnoTix.UserControls
                 }
                 else
                 {
-                    ptbImage.BackgroundImage = Image.FromFile(Application.StartupPath + "\\Resources\\硕方云-Casing.png");
+                    ptbImage.BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-Casing.png"));
                 }
                 lblType.Text = fileType + ":";
                 // Names of six or more characters are cut: "ABCDEFGH" shows as "ABCDEF...", and a
