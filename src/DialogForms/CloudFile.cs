@@ -104,6 +104,8 @@ namespace VelnoTix.DialogForms
                 for (int i = 0; i < paintFileItemLists.Count; i++)
                 {
                     paintFileItemLists[i].Visible = false;
+                    paintFileItemLists[i].MyEvent -= LoadTeamplate;
+                    paintFileItemLists[i].MyEvent -= BrowsePictures;
                     if (paintFileItemLists[i].Parent == null)
                     {
                         this.panelFile.Controls.Add(paintFileItemLists[i]);
@@ -302,12 +304,12 @@ namespace VelnoTix.DialogForms
                 if (i.Equals(3))
                 {
                     everyWidth = 35;
-                    itemModuleList.Location = new Point(everyWidth = everyWidth + itemModuleList.Width, 0);
+                    itemModuleList.Location = new Point(14, 40 + itemModuleList.Height);
                 }
 
                 if (i.Equals(4) || i.Equals(5))
                 {
-                    itemModuleList.Location = new Point(everyWidth = everyWidth + itemModuleList.Width, 0);
+                    itemModuleList.Location = new Point(everyWidth = everyWidth + itemModuleList.Width, 40 + itemModuleList.Height);
                 }
                 paintModuleLists.Add(itemModuleList);
             }
@@ -518,7 +520,7 @@ namespace VelnoTix.DialogForms
 
             if (!string.IsNullOrWhiteSpace(message))
             {
-                string str = ShareMemery.Files.Where(m => m.Name.Equals(message)).FirstOrDefault().ID;
+                string str = (OperationId == 4 ? ShareMemery.Templates : ShareMemery.Files).Where(m => m.Name.Equals(message)).FirstOrDefault().ID;
                 Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + str));
                 if (result != null && result.ResultCode == 0)
                 {
@@ -558,7 +560,7 @@ namespace VelnoTix.DialogForms
                         ((PaintFileItemList)item).IsChecked = true;
                     if (!IsListMode)
                     {
-                        if (OperationId == 1)
+                        if (item is PaintModuleList)
                         {
                             ((PaintModuleList)item).IsChecked = true;
                         }
@@ -579,7 +581,7 @@ namespace VelnoTix.DialogForms
                         ((PaintFileItemList)item).IsChecked = false;
                     if (!IsListMode)
                     {
-                        if (OperationId == 1)
+                        if (item is PaintModuleList)
                         {
                             ((PaintModuleList)item).IsChecked = false;
                         }
@@ -602,6 +604,7 @@ namespace VelnoTix.DialogForms
             List<DelMessage> delMessages = new List<DelMessage>();
             foreach (Control item in this.panelFile.Controls)
             {
+                if (!item.Visible) continue;
                 if (IsListMode)
                 {
                     if (((PaintFileItemList)item).IsChecked)
@@ -616,7 +619,7 @@ namespace VelnoTix.DialogForms
                 }
                 else
                 {
-                    if (((PaintModuleList)item).IsChecked)
+                    if (item is PaintModuleList ? ((PaintModuleList)item).IsChecked : ((PaintRestList)item).IsChecked)
                     {
                         DelMessage delMessage = new DelMessage();
                         if (item.Controls["panel1"].Tag != null)
@@ -830,15 +833,16 @@ namespace VelnoTix.DialogForms
             int i = 0;
             foreach (Control item in this.panelFile.Controls)
             {
-                if (((PaintFileItemList)item).IsChecked)
+                if (!item.Visible) continue;
+                if (IsListMode ? ((PaintFileItemList)item).IsChecked : item is PaintModuleList ? ((PaintModuleList)item).IsChecked : ((PaintRestList)item).IsChecked)
                 {
                     DelMessage delMessage = new DelMessage();
-                    if (item.Controls["panel1"].Controls["lblNameAll"].Text.Equals("label1"))
+                    if (item.Controls["panel1"].Controls[IsListMode ? "lblNameAll" : "lblFileNameAll"].Text.Equals("label1"))
                     {
                         continue;
                     }
                     i++;
-                    delMessage.FileName = item.Controls["panel1"].Controls["lblNameAll"].Text;
+                    delMessage.FileName = item.Controls["panel1"].Controls[IsListMode ? "lblNameAll" : "lblFileNameAll"].Text;
                     delMessages.Add(delMessage);
                 }
             }
@@ -921,7 +925,7 @@ namespace VelnoTix.DialogForms
 
         private static bool IsInsideFolder(string folder, string path)
         {
-            string root = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 

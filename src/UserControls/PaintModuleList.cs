@@ -64,8 +64,8 @@ namespace VelnoTix.UserControls
         {
             Type_ID = type_ID;
             lbl_url.Hide();
-            // Any failure, such as an unreachable URL, is swallowed. Every step after the failing
-            // one is skipped, leaving the designer's text in place.
+            // A preview that can't be loaded, such as from an unreachable URL, is swallowed, and the
+            // texts below are still filled.
             try
             {
                 // A non-blank URL is fetched synchronously on the UI thread. A blank one falls
@@ -78,16 +78,16 @@ namespace VelnoTix.UserControls
                 {
                     ptbImage.BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云-Casing.png"));
                 }
-                lblType.Text = fileType + ":";
-                // Names of six or more characters are cut: "ABCDEFGH" shows as "ABCDEF...", and a
-                // six-character name shows in full plus "...".
-                if (fileName.Length < 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
-                panel1.Tag = fileID;
-                lblFileNameAll.Text = fileNameAll;
-                lblSpec.Text = specification;
-                lblFileNameAll.Hide();
             }
             catch { }
+            lblType.Text = fileType + ":";
+            // Names of six or more characters are cut: "ABCDEFGH" shows as "ABCDEF...", and a
+            // six-character name shows in full plus "...".
+            if (fileName.Length < 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
+            panel1.Tag = fileID;
+            lblFileNameAll.Text = fileNameAll;
+            lblSpec.Text = specification;
+            lblFileNameAll.Hide();
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace VelnoTix.UserControls
 {
     /// <summary>
-    /// 块状显示中 Excel 文件和图片的一块：类型图标、截短的名称和选择框；panel1.Tag 保存完整文件名
+    /// 块状显示中 Excel 文件和图片的一块：类型图标、截短的名称和选择框；panel1.Tag 和隐藏的 lblFileNameAll 保存完整文件名
     /// </summary>
     public class PaintRestList : UserControl
     {
@@ -16,6 +16,7 @@ namespace VelnoTix.UserControls
         private Label lblFileName;
         private CheckBox cbkBox;
         private PictureBox ptbImage;
+        private Label lblFileNameAll;
 
         public PaintRestList()
         {
@@ -44,6 +45,7 @@ namespace VelnoTix.UserControls
             ptbImage.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", type_ID == 2 ? "硕方云1-accomplish (8).png" : "硕方云1-accomplish (19).png"));
             if (fileName.Length < 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
             panel1.Tag = fileNameAll;
+            lblFileNameAll.Text = fileNameAll;
             cbkBox.Checked = false;
         }
 
@@ -55,6 +57,7 @@ namespace VelnoTix.UserControls
             lblFileName = new Label();
             cbkBox = new CheckBox();
             ptbImage = new PictureBox();
+            lblFileNameAll = new Label();
             panel1.SuspendLayout();
             ((ISupportInitialize)ptbImaginaryline).BeginInit();
             ((ISupportInitialize)ptbImage).BeginInit();
@@ -67,6 +70,7 @@ namespace VelnoTix.UserControls
             panel1.Controls.Add(lblFileName);
             panel1.Controls.Add(cbkBox);
             panel1.Controls.Add(ptbImage);
+            panel1.Controls.Add(lblFileNameAll);
             panel1.Location = new Point(0, 0);
             panel1.Name = "panel1";
             panel1.Size = new Size(240, 120);
@@ -104,6 +108,11 @@ namespace VelnoTix.UserControls
             ptbImage.Name = "ptbImage";
             ptbImage.Size = new Size(192, 52);
             ptbImage.SizeMode = PictureBoxSizeMode.CenterImage;
+            // 
+            // lblFileNameAll
+            // 
+            lblFileNameAll.Name = "lblFileNameAll";
+            lblFileNameAll.Visible = false;
             // 
             // PaintRestList
             // 
