@@ -7,7 +7,9 @@
 // The SMS code of GetMessageCode is written to the console instead of being sent.
 // Start: dotnet CloudServer.dll --urls http://127.0.0.1:8888 --data FOLDER
 using System.Security.Cryptography;
+using System.Text.Encodings.Web;
 using System.Text.Json;
+using System.Text.Unicode;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
@@ -15,7 +17,7 @@ builder.Logging.SetMinimumLevel(LogLevel.Warning);
 var app = builder.Build();
 string data = Path.GetFullPath(app.Configuration["data"] ?? "data");
 Directory.CreateDirectory(data);
-var json = new JsonSerializerOptions { PropertyNamingPolicy = null, WriteIndented = true };
+var json = new JsonSerializerOptions { PropertyNamingPolicy = null, WriteIndented = true, Encoder = JavaScriptEncoder.Create(UnicodeRanges.All) };
 object gate = new object();
 
 List<T> Load<T>(string name)
