@@ -119,10 +119,10 @@ namespace VelnoTix.Tests
         }
 
         /// <summary>Raises a control's event the way a user's action does (OnClick, OnMouseEnter, ...).</summary>
-        public static void Raise(Control control, string handler = "OnClick")
+        public static void Raise(Control control, string handler = "OnClick", bool pump = true)
         {
             typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-            Application.DoEvents();
+            if (pump) Application.DoEvents();
         }
     }
 

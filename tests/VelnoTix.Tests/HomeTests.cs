@@ -73,7 +73,8 @@ namespace VelnoTix.Tests
                 App app = App.Start();
                 app.Main._currentPrinter = PrinterSeries.XS45;
                 app.GetCode("13500000007");
-                app.EnterCode(Cloud.Code("13500000007"));
+                Gui.Get<TextBox>(app.Login, "txtExMessageCode").Text = Cloud.Code("13500000007");
+                Gui.Raise(Gui.Get<PictureBox>(app.Login, "picLogion"), pump: false);
                 CloudHomePage page = app.Login.Parent.Controls.OfType<CloudHomePage>().Single();
                 PictureBox loading = Gui.Get<PictureBox>(page, "ptbLoging");
                 Assert.True(loading.Visible);
