@@ -173,11 +173,13 @@ namespace VelnoTix.Tests
                 Settle(file);
 
                 Press(file, "ptbBulk");
-                Show(file, "btnFile");
-                Check(Rows(file).Single(r => Gui.Get<Label>(r, "lblNameAll").Text == "线缆标签"));
+                Show(file, "btnTemplate");
+                Press(file, "ptbCheckAll");
                 Press(file, "ptbDel");
-                Assert.DoesNotContain("线缆标签", File.ReadAllText(Path.Combine(Cloud.Data, "templates.json")));
-                Assert.Contains("配电柜标牌", File.ReadAllText(Path.Combine(Cloud.Data, "templates.json")));
+                string templates = File.ReadAllText(Path.Combine(Cloud.Data, "templates.json"));
+                Assert.DoesNotContain("热缩管模板", templates);
+                Assert.Contains("线缆标签", templates);
+                Assert.Contains("配电柜标牌", templates);
             });
         }
 
