@@ -72,7 +72,7 @@ namespace VelnoTix.UserControls
                 // back to the bundled placeholder image.
                 if (!string.IsNullOrWhiteSpace(img_url))
                 {
-                    ptbImage.BackgroundImage = Image.FromStream(WebRequest.Create(img_url).GetResponse().GetResponseStream());
+                    ptbImage.BackgroundImage = Image.FromStream(new MemoryStream(new WebClient().DownloadData(img_url)));
                 }
                 else
                 {

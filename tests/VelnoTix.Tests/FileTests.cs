@@ -262,12 +262,15 @@ namespace VelnoTix.Tests
         {
             Gui.Run(() =>
             {
-                Bitmap thumbnail = new Bitmap(30, 10);
                 Directory.CreateDirectory(Path.Combine(Cloud.Data, "files", "preview", "images"));
-                thumbnail.Save(Path.Combine(Cloud.Data, "files", "preview", "images", "t.png"), ImageFormat.Png);
                 PaintModuleList tile = new PaintModuleList();
-                tile.ModuleItemList(1, "id1", "配电柜标牌二号", "配电柜标牌二号", "套管", "http://127.0.0.1:8888/files/preview/images/t.png", "6.0");
-                Assert.Equal(new Size(30, 10), Gui.Get<PictureBox>(tile, "ptbImage").BackgroundImage.Size);
+                // More previews than one host's two connections: each response is closed once read.
+                for (int i = 0; i < 3; i++)
+                {
+                    new Bitmap(30 + i, 10).Save(Path.Combine(Cloud.Data, "files", "preview", "images", i + ".png"), ImageFormat.Png);
+                    tile.ModuleItemList(1, "id1", "配电柜标牌二号", "配电柜标牌二号", "套管", "http://127.0.0.1:8888/files/preview/images/" + i + ".png", "6.0");
+                    Assert.Equal(new Size(30 + i, 10), Gui.Get<PictureBox>(tile, "ptbImage").BackgroundImage.Size);
+                }
                 tile.ModuleItemList(1, "id2", "线缆", "线缆", "贴纸", "http://127.0.0.1:1/none.png", "9mm");
                 Assert.Equal("线缆", Gui.Get<Label>(tile, "lblFileName").Text);
                 Assert.Equal("贴纸:", Gui.Get<Label>(tile, "lblType").Text);
