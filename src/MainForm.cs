@@ -73,6 +73,9 @@ namespace VelnoTix
             cloudForm.Controls.Add(cloudLogin);
             MultiLanguage.LoadLeftAndRight(cloudForm, OldLanguage, out string languageModle);
             cloudLogin.Show();
+            // Mono loads an owned form again when its owner lets it go after the window's handles
+            // are gone, so the hosted forms let their owned forms go while the window still stands.
+            cloudForm.FormClosed += (s, a) => { foreach (Control c in cloudForm.Controls) if (c is Form f) foreach (Form owned in f.OwnedForms) owned.Owner = null; };
             cloudForm.Show(this);
         }
     }

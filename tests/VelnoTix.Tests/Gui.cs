@@ -164,11 +164,17 @@ namespace VelnoTix.Tests
             App app = new App();
             app.Main = new MainForm();
             app.Main.Show();
-            Get<ToolStripMenuItem>(app.Main, "tsmiCloud").PerformClick();
-            app.CloudWindow = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<CloudLogin>().Any());
-            app.Login = app.CloudWindow.Controls.OfType<CloudLogin>().Single();
-            Gui.Pump(200);
+            app.Open();
             return app;
+        }
+
+        /// <summary>Opens the cloud window from MainForm's menu item.</summary>
+        public void Open()
+        {
+            Get<ToolStripMenuItem>(Main, "tsmiCloud").PerformClick();
+            CloudWindow = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<CloudLogin>().Any());
+            Login = CloudWindow.Controls.OfType<CloudLogin>().Single();
+            Gui.Pump(200);
         }
 
         static T Get<T>(object target, string name) => Gui.Get<T>(target, name);
