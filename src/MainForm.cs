@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Vellevia.LibCore;
 using Vellevia.LibCore.FormsCore;
@@ -74,8 +75,8 @@ namespace VelnoTix
             MultiLanguage.LoadLeftAndRight(cloudForm, OldLanguage, out string languageModle);
             cloudLogin.Show();
             // Mono loads an owned form again when its owner lets it go after the window's handles
-            // are gone, so the hosted forms let their owned forms go while the window still stands.
-            cloudForm.FormClosed += (s, a) => { foreach (Control c in cloudForm.Controls) if (c is Form f) foreach (Form owned in f.OwnedForms) owned.Owner = null; };
+            // are gone, so the forms hosted at any depth let their owned forms go while the window still stands.
+            cloudForm.FormClosed += (s, a) => { foreach (Form owned in Application.OpenForms.Cast<Form>().Where(f => f.Owner != null && cloudForm.Contains(f.Owner)).ToArray()) owned.Owner = null; };
             cloudForm.Show(this);
         }
     }

@@ -26,14 +26,17 @@ namespace VelnoTix.Tests
                 Assert.True(Gui.Get<Label>(app.Login, "lblGetMessageCode").Visible);
                 Assert.False(Gui.Get<Label>(app.Login, "lblTimerCnt").Visible);
 
-                // Closing the cloud window on the personal center and on My documents leaves MainForm running.
+                // Closing the cloud window on the personal center, also after an account switch, leaves
+                // MainForm running.
                 app.LogIn("13700000001");
                 app.CloudWindow.Close();
                 Assert.True(app.CloudWindow.IsDisposed);
                 app.Open();
                 Assert.True(app.Login.Visible);
                 CloudHomePage page = app.LogIn("13700000001");
-                Gui.Raise(Gui.Get<PictureBox>(page, "ptbMyDocument"));
+                Gui.Get<CloudHome>(page, "cloudHome").ReturnLogin();
+                app.Login = page.Controls.OfType<CloudLogin>().Single();
+                app.LogIn("13700000001");
                 app.CloudWindow.Close();
                 Gui.Pump(200);
                 Assert.True(app.Main.Visible);
