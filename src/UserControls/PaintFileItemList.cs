@@ -40,16 +40,14 @@ namespace VelnoTix.UserControls
         public event OpenDelegate MyEvent;
 
         /// <summary>
-        /// Tells timer1_Tick which icon to restore: 1 open, 2 download, 3 share. Static, so one
-        /// value is shared by every row.
+        /// Tells this row's timer1_Tick which icon to restore: 1 open, 2 download, 3 share.
         /// </summary>
-        private static int type_id { get; set; }
+        private int type_id { get; set; }
 
         /// <summary>
-        /// Static, so it is shared by all rows and holds the kind from the latest LoadFileItemList
-        /// call on any of them. ptbDown_Click branches on it.
+        /// The kind from this row's latest LoadFileItemList call. ptbDown_Click branches on it.
         /// </summary>
-        private static int Type_ID { get; set; }
+        private int Type_ID { get; set; }
 
         /// <summary>
         /// Setting this does not raise the checkbox's Click, so the action buttons keep their
@@ -111,9 +109,9 @@ namespace VelnoTix.UserControls
                 }
             }
             catch { }
-            // Names of 20 or more characters are cut. A 25-character name shows its first 20 plus
-            // "...", and a 20-character name shows in full plus "...".
-            if (fileName.Length < 20) lblName.Text = fileName; else lblName.Text = fileName.Substring(0, 20) + "...";
+            // Names of more than 20 characters are cut: a 25-character name shows its first 20 plus
+            // "...".
+            if (fileName.Length <= 20) lblName.Text = fileName; else lblName.Text = fileName.Substring(0, 20) + "...";
             lblSize.Text = fileSize;
             lblTime.Text = fileTime;
             // Assigning Checked does not raise Click, so the buttons are hidden explicitly below.

@@ -81,9 +81,8 @@ namespace VelnoTix.UserControls
             }
             catch { }
             lblType.Text = fileType + ":";
-            // Names of six or more characters are cut: "ABCDEFGH" shows as "ABCDEF...", and a
-            // six-character name shows in full plus "...".
-            if (fileName.Length < 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
+            // Names of more than six characters are cut: "ABCDEFGH" shows as "ABCDEF...".
+            if (fileName.Length <= 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
             panel1.Tag = fileID;
             lblFileNameAll.Text = fileNameAll;
             lblSpec.Text = specification;
@@ -194,6 +193,7 @@ namespace VelnoTix.UserControls
             lblFileName.TabIndex = 10;
             lblFileName.Text = "SUP文件";
             lblFileName.AccessibleName = "SUP文件";
+            lblFileName.MouseEnter += new EventHandler(lblFileName_MouseEnter);
             // 
             // cbkBox
             // 
@@ -223,6 +223,7 @@ namespace VelnoTix.UserControls
             lblFileNameAll.TabIndex = 15;
             lblFileNameAll.Text = "SUP文件";
             lblFileNameAll.AccessibleName = "SUP文件";
+            lblFileNameAll.MouseLeave += new EventHandler(lblFileName_MouseLeave);
             // 
             // PaintModuleList
             // 

@@ -43,7 +43,7 @@ namespace VelnoTix.UserControls
             lbl_url.Hide();
             lbl_url.Text = img_url;
             ptbImage.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", type_ID == 2 ? "硕方云1-accomplish (8).png" : "硕方云1-accomplish (19).png"));
-            if (fileName.Length < 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
+            if (fileName.Length <= 6) lblFileName.Text = fileName; else lblFileName.Text = fileName.Substring(0, 6) + "...";
             panel1.Tag = fileNameAll;
             lblFileNameAll.Text = fileNameAll;
             cbkBox.Checked = false;

@@ -254,6 +254,12 @@ namespace VelnoTix.Tests
                 PictureBoxShow viewer = Application.OpenForms.OfType<PictureBoxShow>().Single();
                 Assert.Equal(new Size(8, 6), viewer.Controls["panelPicture"].Controls.OfType<PictureBox>().Single().Image.Size);
                 Assert.Equal(2, app.Main.MdiChildren.Length);
+
+                // A row downloads by its own kind, not by the kind another row was loaded with since.
+                new PaintFileItemList().LoadFileItemList(1, "线缆标签", "线缆标签", "", "", "", "1");
+                Gui.Answers.Enqueue(Path.Combine(folder, "图片副本.png"));
+                Press(row, "ptbDown");
+                Assert.True(File.Exists(Path.Combine(folder, "图片副本.png")));
             });
         }
 
@@ -279,10 +285,14 @@ namespace VelnoTix.Tests
                 tile.ModuleItemList(1, "id3", "配电柜标牌二号", "配电柜标牌二号", "套管", "", "6.0");
                 Assert.Equal(new Size(192, 52), Gui.Get<PictureBox>(tile, "ptbImage").BackgroundImage.Size);
                 Assert.Equal("配电柜标牌二...", Gui.Get<Label>(tile, "lblFileName").Text);
+                Gui.Raise(Gui.Get<Label>(tile, "lblFileName"), "OnMouseEnter");
+                Assert.True(Gui.Get<Label>(tile, "lblFileNameAll").Visible);
+                Gui.Raise(Gui.Get<Label>(tile, "lblFileNameAll"), "OnMouseLeave");
+                Assert.True(Gui.Get<Label>(tile, "lblFileName").Visible);
 
                 PaintRestList rest = new PaintRestList();
                 rest.RestItemList(3, "图片一号样张", "图片一号样张.png", "");
-                Assert.Equal("图片一号样张...", Gui.Get<Label>(rest, "lblFileName").Text);
+                Assert.Equal("图片一号样张", Gui.Get<Label>(rest, "lblFileName").Text);
                 Assert.Equal("图片一号样张.png", rest.Controls["panel1"].Tag);
                 Gui.Raise(Gui.Get<CheckBox>(rest, "cbkBox"));
                 Assert.True(rest.IsChecked);
