@@ -729,7 +729,7 @@ namespace VelnoTix.DialogForms
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             string FileName = "";
-            openFileDialog1.Multiselect = true;
+            openFileDialog1.Multiselect = false;
             openFileDialog1.Title = "请选择文件";
             openFileDialog1.Filter = MultiLanguage.GetContorlText("所有文件") + " (*.*)|*.*";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -740,7 +740,7 @@ namespace VelnoTix.DialogForms
                 this.uploadfile.FileName = fileInfo.Name;
                 string[] fileType = new string[10];
                 fileType = fileInfo.Name.Split('.');
-                string extension = fileType[fileType.Length - 1];
+                string extension = fileType[fileType.Length - 1].ToLower();
                 uploadType = 0;
                 if (extension == "png" || extension == "jpg" || extension == "jpeg")
                 {
@@ -931,6 +931,7 @@ namespace VelnoTix.DialogForms
 
         private void ptbSearch_Click(object sender, EventArgs e)
         {
+            timer = 1;
             timer1.Start();
             ptbSearch.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (23).png"));
             GetFileList(txtSearch.Text);

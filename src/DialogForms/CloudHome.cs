@@ -155,7 +155,7 @@ namespace VelnoTix.DialogForms
 							JsonConvert.DeserializeObject<Result>(
 								WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetCustomer?tel=" + customer[l].Tel));
 						if (result == null || result.ResultCode == -1)
-							return;
+							continue;
 						Customer entity =
 							JsonConvert.DeserializeObject<Customer>(JsonConvert.SerializeObject(result.ResultValue));
 						lblEmail.Text = entity.Email;

@@ -42,7 +42,7 @@ namespace VelnoTix.DialogForms
         {
             try
             {
-                Regex regex = new Regex(@"^1[34578]\d{9}$");
+                Regex regex = new Regex(@"^1[3-9]\d{9}$");
                 if (!regex.IsMatch(this.txtExTel.Text))
                 {
                     MessageBox.Show(MultiLanguage.GetContorlText("请输入正确手机号！"));
@@ -65,6 +65,7 @@ namespace VelnoTix.DialogForms
             }
             catch (Exception)
             {
+                MessageBox.Show(MultiLanguage.GetContorlText("验证码获取失败！"));
             }
         }
         /// <summary>
@@ -76,7 +77,7 @@ namespace VelnoTix.DialogForms
         {
             try
             {
-                Regex regex = new Regex(@"^1[34578]\d{9}$");
+                Regex regex = new Regex(@"^1[3-9]\d{9}$");
                 if (!regex.IsMatch(this.txtExTel.Text))
                 {
                     MessageBox.Show(MultiLanguage.GetContorlText("请输入正确手机号！"));
@@ -134,6 +135,7 @@ namespace VelnoTix.DialogForms
             }
             catch (Exception)
             {
+                MessageBox.Show(MultiLanguage.GetContorlText("登录失败,请稍后再试!"));
             }
 
         }

@@ -54,8 +54,8 @@ namespace VelnoTix.Tests
                 Assert.Equal(new[] { "请输入正确手机号！" }, Gui.Messages);
                 Assert.False(Gui.Get<Label>(app.Login, "lblTimerCnt").Visible);
 
-                app.GetCode("13700000002");
-                Assert.NotNull(Cloud.Code("13700000002"));
+                app.GetCode("16600000002");
+                Assert.NotNull(Cloud.Code("16600000002"));
                 Assert.False(Gui.Get<Label>(app.Login, "lblGetMessageCode").Visible);
                 Label count = Gui.Get<Label>(app.Login, "lblTimerCnt");
                 Assert.True(count.Visible);
@@ -92,9 +92,9 @@ namespace VelnoTix.Tests
         {
             Gui.Run(() =>
             {
-                Cloud.Seed(new[] { new { ID = "5", Tel = "13700000004", Email = "", Address = "", IndustryId = "" } }, new object[0]);
+                Cloud.Seed(new[] { new { ID = "5", Tel = "19900000004", Email = "", Address = "", IndustryId = "" } }, new object[0]);
                 App app = App.Start();
-                app.LogIn("13700000004");
+                app.LogIn("19900000004");
                 Assert.Equal("5", Saved().Single(c => c.LastLogin).ID);
                 Assert.Single(JsonConvert.DeserializeObject<List<Customer>>(File.ReadAllText(Path.Combine(Cloud.Data, "customers.json"))));
             });
