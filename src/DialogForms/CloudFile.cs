@@ -984,7 +984,7 @@ namespace VelnoTix.DialogForms
         private System.Windows.Forms.PictureBox ptbUpLoad;
         private System.Windows.Forms.PictureBox ptbShare;
         private System.Windows.Forms.Label lblShare;
-        private TextBoxEx1 txtSearch;
+        private WatermarkTextBox txtSearch;
         private System.Windows.Forms.PictureBox ptbSearch;
         private System.Windows.Forms.PictureBox ptbSort;
         private System.Windows.Forms.PictureBox ptbBulk;
@@ -1024,7 +1024,7 @@ namespace VelnoTix.DialogForms
             this.ptbLoging = new System.Windows.Forms.PictureBox();
             this.backgroundWorkerUpload = new System.ComponentModel.BackgroundWorker();
             this.paintDataPaging1 = new VelnoTix.UserControls.PaintDataPaging();
-            this.txtSearch = new TextBoxEx1();
+            this.txtSearch = new WatermarkTextBox();
             this.ptbCheckAll = new System.Windows.Forms.PictureBox();
             this.ptbDel = new System.Windows.Forms.PictureBox();
             this.ptbDown = new System.Windows.Forms.PictureBox();

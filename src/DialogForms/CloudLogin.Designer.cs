@@ -39,8 +39,8 @@ namespace VelnoTix.DialogForms
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.lblGetMessageCode = new System.Windows.Forms.Label();
             this.picLogion = new System.Windows.Forms.PictureBox();
-            this.txtExMessageCode = new TextBoxEx1();
-            this.txtExTel = new TextBoxEx1();
+            this.txtExMessageCode = new Vellevia.Forms.WatermarkTextBox();
+            this.txtExTel = new Vellevia.Forms.WatermarkTextBox();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
             ((System.ComponentModel.ISupportInitialize)(this.ptbCode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ptbTel)).BeginInit();
@@ -200,8 +200,8 @@ namespace VelnoTix.DialogForms
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.PictureBox ptbTel;
         private System.Windows.Forms.PictureBox ptbCode;
-        private TextBoxEx1 txtExTel;
-        private TextBoxEx1 txtExMessageCode;
+        private Vellevia.Forms.WatermarkTextBox txtExTel;
+        private Vellevia.Forms.WatermarkTextBox txtExMessageCode;
         private System.Windows.Forms.Timer timerMessage;
         private System.Windows.Forms.Label lblTimerCnt;
         private System.Windows.Forms.Label lblTimerContent;

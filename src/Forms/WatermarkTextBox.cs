@@ -38,13 +38,3 @@ namespace Vellevia.Forms
         }
     }
 }
-
-namespace VelnoTix
-{
-    /// <summary>
-    /// 设计器中 WatermarkTextBox 的另一个名字
-    /// </summary>
-    public class TextBoxEx1 : Vellevia.Forms.WatermarkTextBox
-    {
-    }
-}
