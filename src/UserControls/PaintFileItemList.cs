@@ -42,7 +42,7 @@ namespace VelnoTix.UserControls
         /// <summary>
         /// Tells this row's timer1_Tick which icon to restore: 1 open, 2 download, 3 share.
         /// </summary>
-        private int type_id { get; set; }
+        private int pressedButton { get; set; }
 
         /// <summary>
         /// The kind from this row's latest LoadFileItemList call. ptbDown_Click branches on it.
@@ -152,7 +152,7 @@ namespace VelnoTix.UserControls
 
         private void ptbOpen_Click(object sender, EventArgs e)
         {
-            type_id = 1;
+            pressedButton = 1;
             // Restores the normal icon after the 1000 ms interval.
             timer1.Start();
             ptbOpen.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (15).png"));
@@ -183,7 +183,7 @@ namespace VelnoTix.UserControls
 
         private void ptbDown_Click(object sender, EventArgs e)
         {
-            type_id = 2;
+            pressedButton = 2;
             timer1.Start();
             ptbDown.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (7).png"));
             // Kind 1 is a cloud template. Its content is fetched by the ID of the
@@ -203,19 +203,18 @@ namespace VelnoTix.UserControls
                     folderBrowserDialog.Description = MultiLanguage.GetContorlText("请选择文件路径");
                     if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string path = "";
                         // A second copy goes to the per-user Template folder under the startup
                         // path, named by ShareMemery.Tel.
-                        path = Application.StartupPath + "\\" + ShareMemery.Tel + "\\Template\\";
+                        string path = Application.StartupPath + "\\" + ShareMemery.Tel + "\\Template\\";
                         if (!Directory.Exists(path)) Directory.CreateDirectory(path);
                         // GetFileName keeps only the last path segment, so separators in the name
                         // do not add subfolders.
                         string templateFileName = Path.GetFileName($"{lblNameAll.Text}.sef");
                         path = path + templateFileName;
-                        string path2 = Path.Combine(folderBrowserDialog.SelectedPath, templateFileName);
+                        string savePath = Path.Combine(folderBrowserDialog.SelectedPath, templateFileName);
                         // WriteAllText overwrites an existing file of the same name in both
                         // places.
-                        System.IO.File.WriteAllText(path2, perTemplate.Content);
+                        System.IO.File.WriteAllText(savePath, perTemplate.Content);
                         System.IO.File.WriteAllText(path, perTemplate.Content);
                         MessageBox.Show(MultiLanguage.GetContorlText("下载完成"));
                     }
@@ -238,7 +237,6 @@ namespace VelnoTix.UserControls
                 }
                 //保存
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
-                OpenFileDialog openDileDialog = new OpenFileDialog();
                 saveFileDialog.FileName = lblNameAll.Text;
                 saveFileDialog.Filter = "(*.txt)|*.txt|(*.*)|*.*";
                 saveFileDialog.RestoreDirectory = true;
@@ -259,37 +257,31 @@ namespace VelnoTix.UserControls
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // The check always holds, so every Start yields exactly one tick before the timer
-            // stops.
-            int a = 1;
-            a--;
-            if (a == 0)
+            // Every Start yields exactly one tick before the timer stops.
+            switch (pressedButton)
             {
-                switch (type_id)
-                {
-                    case 1:
-                        ptbOpen.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (14).png"));
-                        break;
-                    case 2:
-                        ptbDown.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (6).png"));
-                        break;
-                    case 3:
-                        ptbShare.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (26).png"));
-                        break;
-                    case 4:
-                        ptbMore.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (11).png"));
-                        break;
-                }
-
-                timer1.Stop();
+                case 1:
+                    ptbOpen.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (14).png"));
+                    break;
+                case 2:
+                    ptbDown.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (6).png"));
+                    break;
+                case 3:
+                    ptbShare.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (26).png"));
+                    break;
+                case 4:
+                    ptbMore.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (11).png"));
+                    break;
             }
+
+            timer1.Stop();
         }
 
         private void ptbShare_Click(object sender, EventArgs e)
         {
             // Share only flashes its icon.
             timer1.Start();
-            type_id = 3;
+            pressedButton = 3;
             ptbShare.Image = Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "硕方云1-accomplish (27).png"));
         }
 
