@@ -74,11 +74,9 @@ namespace VelnoTix.DialogForms
         {
             try
             {
-                PageBox pageBox = new PageBox();
-                var PaintPaging = paintDataPaging1;
                 paintDataPaging1.MyEvent -= DataPage;
                 paintDataPaging1.MyEvent += DataPage;
-                pageBox = PaintPaging.Pagination(fileList, search, PageIndex, PageSize, IsDescSort, IsListMode);
+                PageBox pageBox = paintDataPaging1.Pagination(fileList, search, PageIndex, PageSize, IsDescSort, IsListMode);
 
                 int height = 0;
                 if (fileList != null){
@@ -413,8 +411,7 @@ namespace VelnoTix.DialogForms
                         double fileLength = files[i].Length / 1024d;
                         fileMessage.FileSize = fileLength.ToString("f2") + " kb";
                         fileMessage.FileNameAll = files[i].Name;
-                        string[] name = new string[10];
-                        name = files[i].Name.Split('.');
+                        string[] name = files[i].Name.Split('.');
                         fileMessage.FileName = name[0];
                         fileMessage.FileUrl = Application.StartupPath + "\\" + files[i].Name;
                         FileList.Add(fileMessage);
@@ -425,19 +422,18 @@ namespace VelnoTix.DialogForms
                     OperationId = 3;
                     #region 加载图片
                     FileList.Clear();
-                    string excelFilePath1 = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\";   // 选择文件夹
-                    DirectoryInfo theFolder1 = new DirectoryInfo(excelFilePath1);
-                    FileInfo[] files1 = theFolder1.GetFiles();
-                    for (int i = 0; i < files1.Length; i++)
+                    string imageFilePath = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\";   // 选择文件夹
+                    DirectoryInfo imageFolder = new DirectoryInfo(imageFilePath);
+                    FileInfo[] imageFiles = imageFolder.GetFiles();
+                    for (int i = 0; i < imageFiles.Length; i++)
                     {
                         FileMessage fileMessage = new FileMessage();
-                        double fileLength = files1[i].Length / 1024d;
+                        double fileLength = imageFiles[i].Length / 1024d;
                         fileMessage.FileSize = fileLength.ToString("f2") + " kb";
-                        fileMessage.FileNameAll = files1[i].Name;
-                        string[] name = new string[10];
-                        name = files1[i].Name.Split('.');
+                        fileMessage.FileNameAll = imageFiles[i].Name;
+                        string[] name = imageFiles[i].Name.Split('.');
                         fileMessage.FileName = name[0];
-                        fileMessage.FileUrl = Application.StartupPath + "\\" + files1[i].Name;
+                        fileMessage.FileUrl = Application.StartupPath + "\\" + imageFiles[i].Name;
                         FileList.Add(fileMessage);
                     }
                     #endregion
@@ -520,8 +516,8 @@ namespace VelnoTix.DialogForms
 
             if (!string.IsNullOrWhiteSpace(message))
             {
-                string str = (OperationId == 4 ? ShareMemery.Templates : ShareMemery.Files).Where(m => m.Name.Equals(message)).FirstOrDefault().ID;
-                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + str));
+                string templateId = (OperationId == 4 ? ShareMemery.Templates : ShareMemery.Files).Where(m => m.Name.Equals(message)).FirstOrDefault().ID;
+                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + templateId));
                 if (result != null && result.ResultCode == 0)
                 {
                     var resultValue = Newtonsoft.Json.JsonConvert.DeserializeObject<PersonalTemplate>(result.ResultValue.ToString());
@@ -530,15 +526,15 @@ namespace VelnoTix.DialogForms
                         string pat = "(\\\\[^bfrnt\\\\/‘\\\"])";
                         resultValue.Content = Regex.Replace(resultValue.Content, pat, m => "\\" + m.Value);
                         var doc = Newtonsoft.Json.JsonConvert.DeserializeObject<ProjectVO>(resultValue.Content);
-                        var MainForm = VelnoTix.MainForm.Instance;
-                        PaintDocument paint = MainForm.CreateNewDocument();
-                        paint.MdiParent = MainForm;
-                        MainForm.CurrentActivatedPaintDocument = paint;
+                        var mainForm = VelnoTix.MainForm.Instance;
+                        PaintDocument paint = mainForm.CreateNewDocument();
+                        paint.MdiParent = mainForm;
+                        mainForm.CurrentActivatedPaintDocument = paint;
                         paint.ProjectVO = doc;
                         paint.InitProject();
                         paint.Text = resultValue.Name;
                         paint.Show();
-                        VelnoTix.MainForm.Instance._currentPrinter = doc.PrinterSerie.PrinterSerie;
+                        mainForm._currentPrinter = doc.PrinterSerie.PrinterSerie;
                     }
                 }
             }
@@ -599,8 +595,8 @@ namespace VelnoTix.DialogForms
         private void ptbDel_Click(object sender, EventArgs e)
         {
             
-            int i = 0;
-            int Yes = 0;
+            int deletedCount = 0;
+            int failedCount = 0;
             List<DelMessage> delMessages = new List<DelMessage>();
             foreach (Control item in this.panelFile.Controls)
             {
@@ -642,11 +638,11 @@ namespace VelnoTix.DialogForms
                     result = FileDelete(delMessages[j].FileName, ShareMemery.Tel);
                     if (result.Equals(0))
                     {
-                        i++;
+                        deletedCount++;
                     }
                     else
                     {
-                        Yes++;
+                        failedCount++;
                     }
                 }
                 ((CloudHomePage)Owner).RefreshData();
@@ -738,8 +734,7 @@ namespace VelnoTix.DialogForms
                 FileInfo fileInfo = new FileInfo(FileName);
                 this.uploadfile.FilePath = fileInfo.FullName;
                 this.uploadfile.FileName = fileInfo.Name;
-                string[] fileType = new string[10];
-                fileType = fileInfo.Name.Split('.');
+                string[] fileType = fileInfo.Name.Split('.');
                 string extension = fileType[fileType.Length - 1].ToLower();
                 uploadType = 0;
                 if (extension == "png" || extension == "jpg" || extension == "jpeg")
@@ -790,12 +785,8 @@ namespace VelnoTix.DialogForms
                     if (result1.ResultCode.Equals(0))
                     {
                         string local = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ExcelFiles\\" + uploadFiles.FileName;
-                        SaveFileDialog dialog = new SaveFileDialog();
-                        dialog.FileName = uploadFiles.FileName;
-                        dialog.RestoreDirectory = true;
                         if (!File.Exists(local))
                             File.Copy(uploadFiles.FilePath, local);
-                        dialog.Dispose();
                         isSuccess = true;
                     }
                 }
@@ -806,12 +797,8 @@ namespace VelnoTix.DialogForms
                     if (result1.ResultCode.Equals(0))
                     {
                         string local = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + uploadFiles.FileName;
-                        SaveFileDialog dialog = new SaveFileDialog();
-                        dialog.FileName = uploadFiles.FileName;
-                        dialog.RestoreDirectory = true;
                         if (!File.Exists(local))
                             File.Copy(uploadFiles.FilePath, local);
-                        dialog.Dispose();
                         isSuccess = true;
                     }
                 }
@@ -859,12 +846,11 @@ namespace VelnoTix.DialogForms
                             string savePath = folder.SelectedPath + "\\" + delMessages[j].FileName + ".sef";
                             if (!IsInsideFolder(folder.SelectedPath, savePath))
                                 continue;
-                            string msg = ShareMemery.Files.Where(m => m.Name.Equals(delMessages[j].FileName)).FirstOrDefault().ID;
-                            Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + msg));
+                            string templateId = ShareMemery.Files.Where(m => m.Name.Equals(delMessages[j].FileName)).FirstOrDefault().ID;
+                            Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplate?terminalType=3&templateId=" + templateId));
                             if (result != null && result.ResultCode == 0)
                             {
-                                string userPath = "";
-                                userPath = Application.StartupPath + "\\" + ShareMemery.Tel + "\\Template\\";
+                                string userPath = Application.StartupPath + "\\" + ShareMemery.Tel + "\\Template\\";
                                 if (!Directory.Exists(userPath))
                                     Directory.CreateDirectory(userPath);
                                 string templateFolder = userPath;
@@ -891,14 +877,14 @@ namespace VelnoTix.DialogForms
                 {
                     for (int j = 0; j < delMessages.Count; j++)
                     {
-                        string label = "";
+                        string localPath = "";
                         if (OperationId.Equals(2))
                         {
-                            label = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ExcelFiles\\" + delMessages[j].FileName;
+                            localPath = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ExcelFiles\\" + delMessages[j].FileName;
                         }
                         if (OperationId.Equals(3))
                         {
-                            label = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + delMessages[j].FileName;
+                            localPath = Application.StartupPath + "\\" + ShareMemery.Tel + "\\ImagesFiles\\" + delMessages[j].FileName;
                         }
                         SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.FileName = delMessages[j].FileName;
@@ -906,7 +892,7 @@ namespace VelnoTix.DialogForms
                         saveFileDialog.RestoreDirectory = true;
                         if (saveFileDialog.ShowDialog() == DialogResult.OK)
                         {
-                            File.Copy(label, saveFileDialog.FileName, true);
+                            File.Copy(localPath, saveFileDialog.FileName, true);
                         }
                         saveFileDialog.Dispose();
                     }
