@@ -142,7 +142,7 @@ namespace VelnoTix.DialogForms
                 ShareMemery.Templates = new List<PersonalTemplate>();
                 ShareMemery.Files = new List<PersonalTemplate>();
 
-                int typee = -1;
+                int deviceTypeId = -1;
                 if (MainForm.Instance.tsblblPrintName.Text.Length > 4)
                 {
                     string typeName = MainForm.Instance.tsblblPrintName.Text.Split('：')[1];
@@ -151,49 +151,49 @@ namespace VelnoTix.DialogForms
                     {
                         if (deviceType.ToString().ToUpper().Contains(typeName.ToUpper()))
                         {
-                            typee = (int)deviceType;
+                            deviceTypeId = (int)deviceType;
                             break;
                         }
                     }
                 }
 
-                if (typee == -1)
+                if (deviceTypeId == -1)
                 {
 
-                    switch (Convert.ToInt32(MainForm.Instance._currentPrinter))
+                    switch (MainForm.Instance._currentPrinter)
                     {
-                        case 0:
-                            typee = (int)DeviceType.XS70;
+                        case PrinterSeries.XS70:
+                            deviceTypeId = (int)DeviceType.XS70;
                             break;
-                        case 1:
-                            typee = (int)DeviceType.MK20;
+                        case PrinterSeries.MK20:
+                            deviceTypeId = (int)DeviceType.MK20;
                             break;
-                        case 2:
-                            typee = (int)DeviceType.LS50;
+                        case PrinterSeries.LS50:
+                            deviceTypeId = (int)DeviceType.LS50;
                             break;
-                        case 3:
-                            typee = (int)DeviceType.ES70;
+                        case PrinterSeries.ES70:
+                            deviceTypeId = (int)DeviceType.ES70;
                             break;
-                        case 5:
-                            typee = (int)DeviceType.XS45;
+                        case PrinterSeries.XS45:
+                            deviceTypeId = (int)DeviceType.XS45;
                             break;
-                        case 6:
-                            typee = (int)DeviceType.XS71;
+                        case PrinterSeries.XS71:
+                            deviceTypeId = (int)DeviceType.XS71;
                             break;
                         default:
-                            typee = 0;
+                            deviceTypeId = 0;
                             break;
                     }
                 }
-                Result result = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplates?deviceType=" + typee + "&terminalType=3&customerId=" + ShareMemery.ID + "&className="));
+                Result result = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetPersonalTemplates?deviceType=" + deviceTypeId + "&terminalType=3&customerId=" + ShareMemery.ID + "&className="));
                 if (result != null && result.ResultCode == 0)
                 {
-                    List<PersonalTemplate> list1 = JsonConvert.DeserializeObject<List<PersonalTemplate>>(JsonConvert.SerializeObject(result.ResultValue));
+                    List<PersonalTemplate> personalTemplates = JsonConvert.DeserializeObject<List<PersonalTemplate>>(JsonConvert.SerializeObject(result.ResultValue));
 
-                    if (list1 != null)
+                    if (personalTemplates != null)
                     {
-                        ShareMemery.Templates = list1.Where(g => g.IsTemplate).ToList();
-                        ShareMemery.Files = list1.Where(g => !g.IsTemplate).ToList();
+                        ShareMemery.Templates = personalTemplates.Where(g => g.IsTemplate).ToList();
+                        ShareMemery.Files = personalTemplates.Where(g => !g.IsTemplate).ToList();
                     }
                 }
 
@@ -219,18 +219,17 @@ namespace VelnoTix.DialogForms
                 Result r = JsonConvert.DeserializeObject<Result>(WebApiUtils.HttpGet(WebApiUtils.CloudServer + "/api/upload/GetUserImage?tel=" + ShareMemery.Tel));
                 if (r != null && r.ResultCode == 0)
                 {
-                    string url = JsonConvert.SerializeObject(r.ResultValue);
-                    List<string> rlist = new List<string>();
-                    rlist = JsonConvert.DeserializeObject<List<string>>(url);
+                    string urls = JsonConvert.SerializeObject(r.ResultValue);
+                    List<string> rlist = JsonConvert.DeserializeObject<List<string>>(urls);
                     ShareMemery.ImageUrls = rlist;
                     WebClient web = new WebClient();
 
                     for (int i = 0; i < rlist.Count; i++)
                     {
                         byte[] fileBytes = web.DownloadData(rlist[i]);
-                        string filename_ = rlist[i].Substring(rlist[i].LastIndexOf('/') + 1);
+                        string fileName = rlist[i].Substring(rlist[i].LastIndexOf('/') + 1);
 
-                        string localPath = GetLocalFilePath(ImagesPath, filename_);
+                        string localPath = GetLocalFilePath(ImagesPath, fileName);
                         if (localPath == null)
                         {
                             continue;
@@ -264,9 +263,8 @@ namespace VelnoTix.DialogForms
 
                 if (r != null && r.ResultCode != -1)
                 {
-                    string url = JsonConvert.SerializeObject(r.ResultValue);
-                    List<string> rlist = new List<string>();
-                    rlist = JsonConvert.DeserializeObject<List<string>>(url);
+                    string urls = JsonConvert.SerializeObject(r.ResultValue);
+                    List<string> rlist = JsonConvert.DeserializeObject<List<string>>(urls);
                     ShareMemery.ExcelUrls = rlist;
 
                     WebClient web = new WebClient();
@@ -276,9 +274,9 @@ namespace VelnoTix.DialogForms
                         Uri addr = new Uri(rlist[i]);
                         byte[] fileBytes = web.DownloadData(addr);
 
-                        string filename_ = rlist[i].Substring(rlist[i].LastIndexOf('/') + 1);
+                        string fileName = rlist[i].Substring(rlist[i].LastIndexOf('/') + 1);
 
-                        string localPath = GetLocalFilePath(ExcelPath, filename_);
+                        string localPath = GetLocalFilePath(ExcelPath, fileName);
                         if (localPath == null)
                         {
                             continue;
