@@ -19,8 +19,8 @@ namespace VelnoTix.DialogForms {
         /// Holds the constructor argument unchanged; null or empty are not rejected here.
         /// </summary>
         public string StrName;
-        public BarCodeEventArgs(string a) {
-            StrName = a;
+        public BarCodeEventArgs(string strName) {
+            StrName = strName;
         }
     }
 }

@@ -133,7 +133,7 @@ namespace VelnoTix.DialogForms
 		{
 			try
 			{
-				int n = -22;
+				int accountTop = -22;
 
 				string path = Application.StartupPath + "\\SaveCustomerMessage.json";
 				List<Customer> customer = JsonConvert.DeserializeObject<List<Customer>>(File.ReadAllText(path));
@@ -142,12 +142,10 @@ namespace VelnoTix.DialogForms
 				customer = customer.OrderByDescending(s => s.LoginCount).ToList();
 				for (int l = 0; l < customer.Count; l++)
 				{
-					List<LoginRecord> data =
-						JsonConvert.DeserializeObject<List<LoginRecord>>(JsonConvert.SerializeObject(
-							customer[l].LoginTimes)).OrderByDescending(s => s.LoginTime).ToList();
+					List<LoginRecord> data = customer[l].LoginTimes.OrderByDescending(s => s.LoginTime).ToList();
 					if (customer[l].LastLogin)
 					{
-						int m = -22;
+						int recordTop = -22;
 						lblAccount.Text = customer[l].Tel;
 						ShareMemery.Tel = customer[l].Tel;
 						ShareMemery.ID = customer[l].ID;
@@ -176,7 +174,7 @@ namespace VelnoTix.DialogForms
 								lb.Text = data[j].LoginTime;
 								FontFamily family = new FontFamily("微软雅黑");
 								Font font = new Font(family, 10);
-								lb.Location = new Point(10, m += 30);
+								lb.Location = new Point(10, recordTop += 30);
 								lb.Font = font;
 								lb.Size = new Size(145, 20);
 								panelLoginTime.Controls.Add(lb);
@@ -188,7 +186,7 @@ namespace VelnoTix.DialogForms
 							lb.Text = "首次登录";
 							FontFamily family = new FontFamily("微软雅黑");
 							Font font = new Font(family, 10);
-							lb.Location = new Point(10, m += 30);
+							lb.Location = new Point(10, recordTop += 30);
 							lb.Font = font;
 							lb.Size = new Size(145, 20);
 							panelLoginTime.Controls.Add(lb);
@@ -200,7 +198,7 @@ namespace VelnoTix.DialogForms
 						lb.Text = customer[l].Tel;
 						FontFamily family = new FontFamily("微软雅黑");
 						Font font = new Font(family, 10);
-						lb.Location = new Point(10, n += 30);
+						lb.Location = new Point(10, accountTop += 30);
 						lb.Font = font;
 						lb.Size = new Size(145, 20);
 						lb.Click += LblAccount_Click;
@@ -213,7 +211,7 @@ namespace VelnoTix.DialogForms
 					label.Text = "重新绑定账户";
 					FontFamily family = new FontFamily("微软雅黑");
 					Font font = new Font(family, 10);
-					label.Location = new Point(10, n += 30);
+					label.Location = new Point(10, accountTop += 30);
 					label.Font = font;
 					label.Size = new Size(145, 20);
 					label.Click += LblAccount_Click;
@@ -232,7 +230,7 @@ namespace VelnoTix.DialogForms
 
 		public void ReturnLogin()
 		{
-			bool flag = false;
+			bool isExited = false;
 
 			foreach (Control ctl in Parent.Parent.Parent.Controls)
 			{
@@ -240,11 +238,11 @@ namespace VelnoTix.DialogForms
 				{
 					Parent.Parent.Hide();
 					ctl.Show();
-					flag = true;
+					isExited = true;
 					break;
 				}
 			}
-			if(!flag){
+			if(!isExited){
 				CloudLogin cl = new CloudLogin(_currentPrinter);
 				cl.FormBorderStyle = FormBorderStyle.None;
 				cl.TopLevel = false;
